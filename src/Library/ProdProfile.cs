@@ -65,7 +65,7 @@ namespace Library
 								{
 										if( node is XmlElement && node.SelectSingleNode( "*" ) != null )
 										{
-												list.Add( FullKey( key + "." + node.Name ) );
+												list.Add( String.Join( ".", Names( key + "." + node.Name ) ) );
 										}
 								}
 						}
@@ -74,18 +74,9 @@ namespace Library
 				}
 
 				//-------------------------------------
-				private string FullKey( string key )
+				private string[] Names( string key )
 				{
-						ArrayList names = new ArrayList();
-						foreach( string the_name in ( Root + "." + key ).Split( '.' ) )
-						{
-								if( the_name.Length > 0 )
-								{
-										names.Add( the_name );
-								}
-						}
-
-						return String.Join( ".", (string[])names.ToArray( typeof( string ) ) );
+						return ( Root + "." + key ).Split( new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries );
 				}
 
 				//---------------------------------------
@@ -93,17 +84,13 @@ namespace Library
 				{
 						XmlElement element = the_document.DocumentElement;
 
-						string the_path = FullKey( key );
-						if( the_path.Length > 0 )
+						foreach( string the_name in Names( key ) )
 						{
-								foreach( string the_name in the_path.Split( '.' ) )
+								if( element == null )
 								{
-										if( element == null )
-										{
-												break;
-										}
-										element = element[the_name];
+										break;
 								}
+								element = element[the_name];
 						}
 
 						return element;
