@@ -16,10 +16,10 @@ namespace WebPage
 						
 						if( my_chain.Length > 0 )
 						{
-								string[] context = my_chain.Split( '|' );
-								for( int i = 0; i < context.Length; i++ )
+								string[] pages = my_chain.Split( '|' );
+								for( int i = 0; i < pages.Length; i++ )
 								{
-										if( String.Compare( context[i], my_page, true ) == 0 )
+										if( String.Compare( pages[i], my_page, true ) == 0 )
 										{
 												break;
 										}
@@ -29,7 +29,7 @@ namespace WebPage
 												new_chain += '|';
 										}
 										
-										new_chain += context[i];
+										new_chain += pages[i];
 								}
 						}
 						
@@ -53,13 +53,11 @@ namespace WebPage
 						
 						if( my_chain.Length > 0 )
 						{
-								string[] context = my_chain.Split( '|' );
-								int amt = context.Length;
+								string[] pages = my_chain.Split( '|' );
+								int amt = pages.Length;
 								if( amt > 1 )
 								{
-										int test = amt - 1;
-										test--;
-										my_page = context[test].Trim();
+										my_page = pages[amt - 2].Trim();
 								}
 						}
 						
