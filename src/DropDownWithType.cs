@@ -9,8 +9,7 @@ namespace WebPage
 		{
 				public static void Fill( DropDownList d )
 				{
-						int type = 0;
-						Fill( d, type );
+						Fill( d, 0 );
 				}
 				
 				//-------------------------------------------

@@ -20,7 +20,6 @@ namespace WebPage
 						string fspec = r_path + form.ID + "_en-us.XML";
 						
 						XmlDocument lang_page = LangManager.NewDocument;
-						string the_text;
 						
 						// An unreadable or malformed file is ignored and replaced by a fresh
 						// document.
@@ -28,8 +27,7 @@ namespace WebPage
 						{
 								try
 								{
-										the_text = TextFile.Read( fspec );
-										lang_page.LoadXml( the_text );
+										lang_page.LoadXml( TextFile.Read( fspec ) );
 								}
 								catch
 								{

@@ -11,21 +11,13 @@ namespace WebPage
 				//---------------------------------------------------------
 				public static byte[] GetFile( StateBag view_state, string the_key )
 				{
-						byte[] data;
-
-						data = (byte[])view_state[the_key];
-						data = CompLZW.CompOut( data );
-
-						return data;
+						return CompLZW.CompOut( (byte[])view_state[the_key] );
 				}
 				
 				//-------------------------------------------------------------------------------
 				public static void SetFile( StateBag view_state, string the_key, byte[] the_data )
 				{
-						byte[] data;
-
-						data = CompLZW.CompIn( the_data );
-						view_state[the_key] = data;
+						view_state[the_key] = CompLZW.CompIn( the_data );
 				}
 				
 				//--------------------------------------------------------
