@@ -34,7 +34,7 @@ namespace WebPage
 				{
 						// Keys are copied first because view state cannot be modified while its
 						// key collection is being enumerated.
-						ArrayList steering = new ArrayList();
+						ArrayList registered = new ArrayList();
 						foreach( string key in view_state.Keys )
 						{
 								if( key.StartsWith( KeyPrefix ) )
@@ -42,16 +42,16 @@ namespace WebPage
 										string the_prefix = key.Substring( KeyPrefix.Length );
 										string the_method = (string)view_state[key];
 										
-										steering.Add( new dynamic_item( the_prefix, the_method ) );
+										registered.Add( new dynamic_item( the_prefix, the_method ) );
 								}
 						}
 
-						foreach( dynamic_item item in steering )
+						foreach( dynamic_item item in registered )
 						{
 								view_state.Remove( KeyPrefix + item.the_prefix );
 						}
 						
-						foreach( dynamic_item item in steering )
+						foreach( dynamic_item item in registered )
 						{
 								// Every matching prefix fires, so overlapping prefixes can call
 								// more than one handler.

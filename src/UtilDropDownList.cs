@@ -14,8 +14,8 @@ namespace WebPage
 						int amt = d.Items.Count;
 						for( int i = 0; i < amt; i++ )
 						{
-								ListItem list = d.Items[i];
-								if( String.Compare( t, list.Text, true ) == 0 )
+								ListItem item = d.Items[i];
+								if( String.Compare( t, item.Text, true ) == 0 )
 								{
 										found = i;
 										break;
@@ -33,8 +33,8 @@ namespace WebPage
 						int amt = d.Items.Count;
 						for( int i = 0; i < amt; i++ )
 						{
-								ListItem list = d.Items[i];
-								if( String.Compare( t, list.Value, true ) == 0 )
+								ListItem item = d.Items[i];
+								if( String.Compare( t, item.Value, true ) == 0 )
 								{
 										found = i;
 										break;

@@ -166,7 +166,7 @@ namespace WebPage
 						int amt = control.Count;
 						if( amt > 0 )
 						{
-								bool test = false;
+								bool found = false;
 								
 								int i;
 								for( i = 0; i < amt; i++ )
@@ -181,13 +181,13 @@ namespace WebPage
 														if( String.Compare( the_name, name, true ) == 0 )
 														{
 																radio.Checked = true;
-																test = true;
+																found = true;
 														}
 												}
 										}
 								}
 								
-								if( !test )
+								if( !found )
 								{
 										for( i = 0; i < amt; i++ )
 										{
@@ -211,7 +211,7 @@ namespace WebPage
 						int amt = control.Count;
 						if( amt > 0 )
 						{
-								bool test = false;
+								bool found = false;
 								int q;
 								
 								for( q = 0; q < amt; q++ )
@@ -223,12 +223,12 @@ namespace WebPage
 												if( radio.Enabled && q == i )
 												{
 														radio.Checked = true;
-														test = true;
+														found = true;
 												}
 										}
 								}
 								
-								if( !test )
+								if( !found )
 								{
 										for( q = 0; q < amt; q++ )
 										{
@@ -252,7 +252,7 @@ namespace WebPage
 						int amt = control.Count;
 						if( amt > 0 )
 						{
-								bool test = false;
+								bool found = false;
 								int i;
 								
 								for( i = 0; i < amt; i++ )
@@ -267,13 +267,13 @@ namespace WebPage
 														if( String.Compare( the_text, text, true ) == 0 )
 														{
 																radio.Checked = true;
-																test = true;
+																found = true;
 														}
 												}
 										}
 								}
 								
-								if( !test )
+								if( !found )
 								{
 										for( i = 0; i < amt; i++ )
 										{
